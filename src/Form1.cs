@@ -119,8 +119,8 @@ namespace dirTreeView
 				// Add a separator only when the text lacks one, so a root like "c:" becomes "c:\"
 				// and "Windows" beneath it gives "c:\Windows\"; the built path always ends with a
 				// backslash.
-				if (!(currNode.Text.ToCharArray()[currNode.Text.ToCharArray().Length -1 ] == '\\'))
-					nodeDir = "\\" + nodeDir;
+				if (!(currNode.Text.ToCharArray()[currNode.Text.ToCharArray().Length -1 ] == Path.DirectorySeparatorChar))
+					nodeDir = Path.DirectorySeparatorChar + nodeDir;
 
 				nodeDir = currNode.Text + nodeDir;
 				currNode = currNode.Parent;
@@ -133,7 +133,7 @@ namespace dirTreeView
 		private void Form1_Load(object sender, EventArgs e)
 		{
 			//Populate the given folder
-            PopulateNode(new TreeNode("c:"));
+            PopulateNode(this.treeView1.Nodes.Add("c:"));
 		}
 	}
 }
