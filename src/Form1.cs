@@ -80,22 +80,29 @@ namespace dirTreeView
             DirectoryInfo folderInfo = new DirectoryInfo(nodeDir);
             
 			int numDirs = 0;
-			//Fill the treeView
-			for (int i = 0; i < folderInfo.GetDirectories().Length; i++)
-            {
-				// Folders show image 1 normally and image 0 when selected.
-				TreeNode newChild = new TreeNode(folderInfo.GetDirectories()[i].Name, 1, 0);
-				aNode.Nodes.Add(newChild);
-				numDirs ++;
-            }
-			//Fill the files
-			for (int i = 0; i < folderInfo.GetFiles("*.*").Length; i++)
-            {                
-				// Image index 2 marks a file; AfterSelect checks it so a file node is never
-				// populated.
-				TreeNode newChild = new TreeNode(folderInfo.GetFiles("*.*")[i].Name, 2, 2);
-				aNode.Nodes.Add(newChild);
-            }
+			try
+			{
+				//Fill the treeView
+				for (int i = 0; i < folderInfo.GetDirectories().Length; i++)
+				{
+					// Folders show image 1 normally and image 0 when selected.
+					TreeNode newChild = new TreeNode(folderInfo.GetDirectories()[i].Name, 1, 0);
+					aNode.Nodes.Add(newChild);
+					numDirs ++;
+				}
+				//Fill the files
+				for (int i = 0; i < folderInfo.GetFiles("*.*").Length; i++)
+				{
+					// Image index 2 marks a file; AfterSelect checks it so a file node is never
+					// populated.
+					TreeNode newChild = new TreeNode(folderInfo.GetFiles("*.*")[i].Name, 2, 2);
+					aNode.Nodes.Add(newChild);
+				}
+			}
+			catch (UnauthorizedAccessException)
+			{
+				// A folder the user may not read stays empty.
+			}
 
 			//Display the node children
 			aNode.Expand();

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -7,6 +8,9 @@ namespace dirTreeView.Tests
 {
 	public class Form1Tests
 	{
+		[DllImport("libc")] static extern int chmod(string path, uint mode);
+		[DllImport("libc")] static extern int seteuid(uint euid);
+
 		// Runs in a new temp folder holding c:/a/b/{sub/,deep.txt}, c:/z/ and c:/root.txt, and shows the real Form1.
 		static TreeView ShowForm()
 		{
@@ -49,6 +53,20 @@ namespace dirTreeView.Tests
 			Assert.Empty(b.Nodes[1].Nodes);
 			tree.SelectedNode = a;
 			Assert.Single(a.Nodes);
+			// An unreadable folder stays empty and the cursor comes back; root reads all, so the check runs as nobody.
+			TreeNode z = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "z");
+			chmod(Path.Combine("c:", "z"), 0);
+			seteuid(65534);
+			try
+			{
+				tree.SelectedNode = z;
+			}
+			finally
+			{
+				seteuid(0);
+			}
+			Assert.Empty(z.Nodes);
+			Assert.Equal(Cursors.Arrow, tree.FindForm().Cursor);
 		}
 	}
 }
