@@ -103,6 +103,10 @@ namespace dirTreeView
 			{
 				// A folder the user may not read stays empty.
 			}
+			catch (DirectoryNotFoundException)
+			{
+				// So does a folder removed since it was listed.
+			}
 
 			//Display the node children
 			aNode.Expand();

@@ -67,6 +67,10 @@ namespace dirTreeView.Tests
 			}
 			Assert.Empty(z.Nodes);
 			Assert.Equal(Cursors.Arrow, tree.FindForm().Cursor);
+			// So does a folder removed after it was listed.
+			Directory.Delete(Path.Combine("c:", "a", "b", "sub"));
+			tree.SelectedNode = b.Nodes[0];
+			Assert.Empty(b.Nodes[0].Nodes);
 		}
 	}
 }
