@@ -74,7 +74,7 @@ namespace dirTreeView
 			this.Cursor = Cursors.WaitCursor;
 
 			// The path comes from the node's ancestors, so node text must be exact folder names.
-			string nodeDir = BuildDirectoryInfo(aNode);
+			string nodeDir = BuildDirectoryPath(aNode);
 
             //Use the DirectoryInfo Class to get the directories and files
             DirectoryInfo folderInfo = new DirectoryInfo(nodeDir);
@@ -116,7 +116,7 @@ namespace dirTreeView
 
 
 		//Build the directory name from the node hierarchy
-		protected string BuildDirectoryInfo(TreeNode aNode)
+		protected string BuildDirectoryPath(TreeNode aNode)
 		{
 			//Take the node text and loop until you reach the root node. Any level whose text
 			//does not end with a back slash gets one added.
