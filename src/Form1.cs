@@ -79,7 +79,6 @@ namespace dirTreeView
             //Use the DirectoryInfo Class to get the directories and files
             DirectoryInfo folderInfo = new DirectoryInfo(nodeDir);
             
-			int numDirs = 0;
 			try
 			{
 				//Fill the treeView
@@ -88,7 +87,6 @@ namespace dirTreeView
 					// Folders show image 1 normally and image 0 when selected.
 					TreeNode newChild = new TreeNode(folderInfo.GetDirectories()[i].Name, 1, 0);
 					aNode.Nodes.Add(newChild);
-					numDirs ++;
 				}
 				//Fill the files
 				for (int i = 0; i < folderInfo.GetFiles("*.*").Length; i++)
