@@ -128,7 +128,7 @@ namespace dirTreeView
 				// Add a separator only when the text lacks one, so a root like "c:" becomes "c:\"
 				// and "Windows" beneath it gives "c:\Windows\"; the built path always ends with a
 				// backslash.
-				if (!(currNode.Text.ToCharArray()[currNode.Text.ToCharArray().Length -1 ] == Path.DirectorySeparatorChar))
+				if (!(currNode.Text[currNode.Text.Length - 1] == Path.DirectorySeparatorChar))
 					nodeDir = Path.DirectorySeparatorChar + nodeDir;
 
 				nodeDir = currNode.Text + nodeDir;
