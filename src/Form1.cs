@@ -117,7 +117,7 @@ namespace dirTreeView
 		protected string BuildDirectoryPath(TreeNode aNode)
 		{
 			//Take the node text and loop until you reach the root node. Any level whose text
-			//does not end with a back slash gets one added.
+			//does not end with a separator gets one added.
 			TreeNode currNode = aNode;
 			string nodeDir = "";
 
@@ -127,7 +127,7 @@ namespace dirTreeView
 
 				// Add a separator only when the text lacks one, so a root like "c:" becomes "c:\"
 				// and "Windows" beneath it gives "c:\Windows\"; the built path always ends with a
-				// backslash.
+				// separator (a backslash on Windows).
 				if (!(currNode.Text[currNode.Text.Length - 1] == Path.DirectorySeparatorChar))
 					nodeDir = Path.DirectorySeparatorChar + nodeDir;
 
